@@ -103,7 +103,7 @@ namespace Android
 		private string Execute(string line)
 		{
 			string[] words = line.Split(' ', 3);
-			View view = words.Length > 1 && ResourceType("Id").GetField(words[1]) != null && Top != null
+			View view = words.Length > 1 && ResourceType("Id").GetField(words[1]) != null
 				? Top.FindViewById<View>(ValueOf("Id", words[1])) : null;
 			switch (words[0]) {
 			case "" when words.Length == 1:
@@ -133,7 +133,7 @@ namespace Android
 			return Screen();
 		}
 
-		public string Screen()
+		private string Screen()
 		{
 			if (Top == null)
 				return "(the app has ended)";
