@@ -117,8 +117,8 @@ namespace Expire.Droid
 		//function to hide keyboard
 		private void hideKeyboard() {
 			InputMethodManager inputManager = (InputMethodManager)this.GetSystemService (Context.InputMethodService);
-			// CurrentFocus is null when no view has focus, and then this line throws.
-			inputManager.HideSoftInputFromWindow(this.CurrentFocus.WindowToken, 0);
+			// CurrentFocus is null when no view has focus; then no field holds the keyboard and nothing is hidden.
+			inputManager.HideSoftInputFromWindow(this.CurrentFocus?.WindowToken, 0);
 		}
 
 
