@@ -92,15 +92,12 @@ namespace Expire.Droid
 		
 			//initialize the text views
 			TextView utcDateView = FindViewById<TextView>(Resource.Id.utc_date);
-			// The variable names are swapped against the resource ids: "Past" views hold
-			// cata_future_date and get date plus catADays, "Future" views hold cata_past_date and
-			// get date minus catADays. Keep each id paired with its sign when renaming.
-			TextView cataPastDate = FindViewById<TextView>(Resource.Id.cata_future_date);
-			TextView cataFutureDate = FindViewById<TextView>(Resource.Id.cata_past_date);
-			TextView catbPastDate = FindViewById<TextView>(Resource.Id.catb_future_date);
-			TextView catbFutureDate = FindViewById<TextView>(Resource.Id.catb_past_date);
-			TextView catcPastDate = FindViewById<TextView>(Resource.Id.catc_future_date);
-			TextView catcFutureDate = FindViewById<TextView>(Resource.Id.catc_past_date);
+			TextView cataFutureDate = FindViewById<TextView>(Resource.Id.cata_future_date);
+			TextView cataPastDate = FindViewById<TextView>(Resource.Id.cata_past_date);
+			TextView catbFutureDate = FindViewById<TextView>(Resource.Id.catb_future_date);
+			TextView catbPastDate = FindViewById<TextView>(Resource.Id.catb_past_date);
+			TextView catcFutureDate = FindViewById<TextView>(Resource.Id.catc_future_date);
+			TextView catcPastDate = FindViewById<TextView>(Resource.Id.catc_past_date);
 
 
 			if (showUTC) {
@@ -114,14 +111,14 @@ namespace Expire.Droid
 			//set the UTC time and dates
 			utcDateView.Text = date.ToString(utcDateFormat);
 			//set the cat x dates
-			cataPastDate.Text = date.AddDays (catADays).ToString (displayedDateFormat);
-			cataFutureDate.Text = date.AddDays (catADays * -1).ToString (displayedDateFormat);
+			cataFutureDate.Text = date.AddDays (catADays).ToString (displayedDateFormat);
+			cataPastDate.Text = date.AddDays (catADays * -1).ToString (displayedDateFormat);
 
-			catbPastDate.Text = date.AddDays (catBDays).ToString (displayedDateFormat);
-			catbFutureDate.Text = date.AddDays (catBDays * -1).ToString (displayedDateFormat);
+			catbFutureDate.Text = date.AddDays (catBDays).ToString (displayedDateFormat);
+			catbPastDate.Text = date.AddDays (catBDays * -1).ToString (displayedDateFormat);
 
-			catcPastDate.Text = date.AddDays (catCDays).ToString (displayedDateFormat);
-			catcFutureDate.Text = date.AddDays (catCDays * -1).ToString (displayedDateFormat);
+			catcFutureDate.Text = date.AddDays (catCDays).ToString (displayedDateFormat);
+			catcPastDate.Text = date.AddDays (catCDays * -1).ToString (displayedDateFormat);
 		}
 
 		//updates labels with a days to display
