@@ -78,12 +78,10 @@ namespace Expire.Droid
 		private void updateDateFormatLabel() {
 			TextView utcLabel = FindViewById<TextView> (Resource.Id.utc_label);
 
-			Context context = this;
-			Android.Content.Res.Resources resources = context.Resources;
 			if (showUTC) {
-				utcLabel.Text = resources.GetString(Resource.String.utc);
+				utcLabel.Text = Resources.GetString(Resource.String.utc);
 			} else {
-				utcLabel.Text = resources.GetString(Resource.String.local);
+				utcLabel.Text = Resources.GetString(Resource.String.local);
 			}
 		}
 
@@ -128,12 +126,9 @@ namespace Expire.Droid
 			TextView catBSubLabel = FindViewById<TextView> (Resource.Id.catb_sublabel);
 			TextView catCSubLabel = FindViewById<TextView> (Resource.Id.catc_sublabel);
 
-			Context context = this;
-			Android.Content.Res.Resources resources = context.Resources;
-
-			catASubLabel.Text = catADays.ToString() +  " " + resources.GetString(Resource.String.days);
-			catBSubLabel.Text = catBDays.ToString () + " " + resources.GetString(Resource.String.days);
-			catCSubLabel.Text = catCDays.ToString() + " " + resources.GetString(Resource.String.days);
+			catASubLabel.Text = catADays.ToString() +  " " + Resources.GetString(Resource.String.days);
+			catBSubLabel.Text = catBDays.ToString () + " " + Resources.GetString(Resource.String.days);
+			catCSubLabel.Text = catCDays.ToString() + " " + Resources.GetString(Resource.String.days);
 
 			updateUI ();
 		}
